@@ -73,6 +73,11 @@ public class RWMaxPluginGUPClassDesc : ClassDesc
         return 1;
     }
 
+    public override object Create(int loading)
+    {
+        return new RWMaxPluginGUP();
+    }
+
     public override string ClassName()
     {
         return PluginEntry.GetString(150);

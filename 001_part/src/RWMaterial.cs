@@ -1,3 +1,5 @@
+using ReshadeRequirements = IReshading.ReshadeRequirements;
+
 public partial class RWMaterial : Mtl, IReshading
 {
     private ReshadeRequirements mReshadeRQ;

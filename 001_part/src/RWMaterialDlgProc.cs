@@ -34,7 +34,7 @@ public class RWMaterialSlotDlgProc : ParamMap2UserDlgProc
     private const int SW_HIDE = 0;
     private const int SW_SHOW = 5;
 
-    public int MaterialSlotDialogProc(int t, IParamMap2 map, IntPtr hWnd, uint msg, uint wParam, int lParam)
+    public override int DlgProc(int t, IParamMap2 map, IntPtr hWnd, uint msg, uint wParam, int lParam)
     {
         if (msg == WM_INITDIALOG)
         {
