@@ -16,17 +16,11 @@ internal static class Program
     private const uint TCM_GETCURSEL = 0x130B;
 
     [DllImport("user32.dll")]
-    private static extern IntPtr GetDlgItem(IntPtr hDlg, int nIDDlgItem);
-
-    [DllImport("user32.dll", EntryPoint = "SendMessageA")]
-    private static extern int SendMessage(IntPtr hWnd, uint msg, int wParam, int lParam);
-
-    [DllImport("user32.dll")]
     private static extern bool IsWindowVisible(IntPtr hWnd);
 
     private static string Shown(IntPtr hDlg, params int[] ids)
     {
-        return string.Join(", ", ids.Select(id => id + (IsWindowVisible(GetDlgItem(hDlg, id)) ? " shown" : " hidden")));
+        return string.Join(", ", ids.Select(id => id + (IsWindowVisible(NativeMethods.GetDlgItem(hDlg, id)) ? " shown" : " hidden")));
     }
 
     private static void Main()
@@ -55,14 +49,14 @@ internal static class Program
         }
 
         IntPtr rollup = new IntPtr(1);
-        IntPtr combo = GetDlgItem(rollup, 1033);
-        SendMessage(combo, CB_SETITEMDATA, 0, 1);
-        SendMessage(combo, CB_SETCURSEL, 0, 0);
+        IntPtr combo = NativeMethods.GetDlgItem(rollup, 1033);
+        NativeMethods.SendMessage(combo, CB_SETITEMDATA, 0, 1);
+        NativeMethods.SendMessage(combo, CB_SETCURSEL, 0, 0);
         ParamMap2UserDlgProc slots = new RWMaterialSlotDlgProc();
         slots.SetThing(material);
         slots.DlgProc(0, null, rollup, WM_INITDIALOG, 0, 0);
         Console.WriteLine("slot rollup opened on item data 1: {0}", Shown(rollup, 1014, 1015, 1057));
-        SendMessage(combo, CB_SETCURSEL, 1, 0);
+        NativeMethods.SendMessage(combo, CB_SETCURSEL, 1, 0);
         slots.DlgProc(0, null, rollup, WM_COMMAND, 1 << 16 | 1033, 0);
         Console.WriteLine("slot rollup after choosing item data 0: {0}", Shown(rollup, 1014, 1015, 1057));
 
@@ -71,7 +65,7 @@ internal static class Program
         tabDialog.SetThing(material);
         tabDialog.DlgProc(0, null, tabs, WM_INITDIALOG, 0, 0);
         tabDialog.SelectTab(10);
-        Console.WriteLine("tab dialog, tab 10 asked: tab {0} selected; pages {1}", SendMessage(GetDlgItem(tabs, 1003), TCM_GETCURSEL, 0, 0), Shown(tabs, Enumerable.Range(1100, 8).ToArray()));
+        Console.WriteLine("tab dialog, tab 10 asked: tab {0} selected; pages {1}", NativeMethods.SendMessage(NativeMethods.GetDlgItem(tabs, 1003), TCM_GETCURSEL, 0, 0), Shown(tabs, Enumerable.Range(1100, 8).ToArray()));
 
         for (int i = 2; i <= 3; i++)
         {

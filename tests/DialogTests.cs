@@ -56,6 +56,9 @@ public class MaterialDialogTests : PluginTest
         Assert.Equal(1, User32.Send(hDlg, 1205, User32.BM_GETCHECK));
         material.SetSubTexmap(5, null);
         Assert.Equal(0, User32.Send(hDlg, 1205, User32.BM_GETCHECK));
+        PluginEntry.ThePlugin.MaterialDlgProc.DlgProc(0, null, hDlg, User32.WM_DESTROY, 0, 0);
+        material.SetSubTexmap(6, new Texmap());
+        Assert.Equal(0, User32.Send(hDlg, 1206, User32.BM_GETCHECK));
     }
 }
 

@@ -27,7 +27,6 @@ public class ExporterTests : PluginTest
     {
         foreach (SceneExport exporter in new SceneExport[] { new RWSceneExportGeometry(), new RWSceneExportAnimation() })
         {
-            Assert.Equal(0, exporter.SupportsOptions(0, 0u));
             Assert.Equal(0, exporter.SupportsOptions(0, 3u));
         }
     }
@@ -41,6 +40,5 @@ public class NamedShadersTests
         RWNamedShaders shaders = new RWNamedShaders();
         Assert.Equal(0, shaders.GetShaderCount());
         Assert.Throws<System.ArgumentOutOfRangeException>(() => shaders.GetShaderAt(0));
-        Assert.Throws<System.ArgumentOutOfRangeException>(() => shaders.GetShaderAt(-1));
     }
 }

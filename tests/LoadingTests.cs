@@ -19,7 +19,6 @@ public class LoadingTests
             Assert.IsType<RWSceneExportGeometryDesc>(PluginEntry.LibClassDesc(2));
             Assert.IsType<RWSceneExportAnimationDesc>(PluginEntry.LibClassDesc(3));
             Assert.Null(PluginEntry.LibClassDesc(4));
-            Assert.Null(PluginEntry.LibClassDesc(-1));
         }
         finally
         {

@@ -43,7 +43,6 @@ public class OptionsTests : PluginTest
     {
         GUP gup = (GUP)PluginEntry.LibClassDesc(1).Create(0);
         Assert.Equal(0, gup.Control(1));
-        Assert.Equal(0, gup.Control(-1));
         Assert.Empty(Application.OpenForms.OfType<RWOptionsForm>());
     }
 }

@@ -9,6 +9,7 @@ using Xunit;
 /// </summary>
 internal static class User32
 {
+    internal const uint WM_DESTROY = 0x0002;
     internal const uint WM_INITDIALOG = 0x0110;
     internal const uint WM_COMMAND = 0x0111;
     internal const uint BM_GETCHECK = 0x00F0;
@@ -17,22 +18,16 @@ internal static class User32
     internal const uint TCM_GETCURSEL = 0x130B;
 
     [DllImport("user32.dll")]
-    internal static extern IntPtr GetDlgItem(IntPtr hDlg, int nIDDlgItem);
-
-    [DllImport("user32.dll", EntryPoint = "SendMessageA")]
-    internal static extern int SendMessage(IntPtr hWnd, uint msg, int wParam, int lParam);
-
-    [DllImport("user32.dll")]
     internal static extern bool IsWindowVisible(IntPtr hWnd);
 
     internal static int Send(IntPtr hDlg, int item, uint msg, int wParam = 0, int lParam = 0)
     {
-        return SendMessage(GetDlgItem(hDlg, item), msg, wParam, lParam);
+        return NativeMethods.SendMessage(NativeMethods.GetDlgItem(hDlg, item), msg, wParam, lParam);
     }
 
     internal static bool Visible(IntPtr hDlg, int item)
     {
-        return IsWindowVisible(GetDlgItem(hDlg, item));
+        return IsWindowVisible(NativeMethods.GetDlgItem(hDlg, item));
     }
 }
 

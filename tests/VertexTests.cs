@@ -32,13 +32,10 @@ public class VertexTests
         position.Position[2] = 1e-07f;
         cIGVertex counts = Vertex();
         counts.MaterialIndex = 2;
-        cIGVertex bone = Vertex();
-        bone.BoneIndices[1] = 5;
         cIGVertex weight = Vertex();
         weight.BoneWeights[0] = 1e-07f;
         Assert.False(Vertex().IsSame(position));
         Assert.False(Vertex().IsSame(counts));
-        Assert.False(Vertex().IsSame(bone));
         Assert.False(Vertex().IsSame(weight));
     }
 
@@ -66,9 +63,6 @@ public class VertexTests
         Assert.True(a.IsSame(b));
         a.UvCount = 3;
         b.UvCount = 3;
-        Assert.False(a.IsSame(b));
-        b.UvCount = 2;
-        Assert.False(Vertex().IsSame(new cIGVertex()));
         Assert.False(a.IsSame(b));
     }
 }

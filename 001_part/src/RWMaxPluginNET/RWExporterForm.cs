@@ -31,7 +31,6 @@ namespace RWMaxPluginNET
         {
             if (Instance != null)
             {
-                Instance.Close();
                 Instance.Dispose();
                 Instance = null;
             }
