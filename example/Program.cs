@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// Does the host's part with the plug-in: loads it, lists its classes, makes its material and drives
-/// the material's dialogs (on the Win32 stand-in), makes its exporters, writes to the export log,
-/// opens the options from the utility, then unloads it.
+/// the material's dialogs (their procedures taken from its class descriptor, on the Win32 stand-in),
+/// makes its exporters, writes to the export log, opens the options from the utility, then unloads it.
 /// </summary>
 internal static class Program
 {
@@ -14,6 +14,8 @@ internal static class Program
     private const uint CB_SETCURSEL = 0x014E;
     private const uint CB_SETITEMDATA = 0x0151;
     private const uint TCM_GETCURSEL = 0x130B;
+    private const uint TCM_SETCURSEL = 0x130C;
+    private const uint WM_NOTIFY = 0x004E;
 
     [DllImport("user32.dll")]
     private static extern bool IsWindowVisible(IntPtr hWnd);
@@ -52,7 +54,10 @@ internal static class Program
         IntPtr combo = NativeMethods.GetDlgItem(rollup, 1033);
         NativeMethods.SendMessage(combo, CB_SETITEMDATA, 0, 1);
         NativeMethods.SendMessage(combo, CB_SETCURSEL, 0, 0);
-        ParamMap2UserDlgProc slots = new RWMaterialSlotDlgProc();
+        // The host takes each rollout's procedure from the material's class descriptor.
+        ClassDesc2 materialDesc = (ClassDesc2)PluginEntry.LibClassDesc(0);
+        ParamBlockDesc2 blockDesc = material.GetParamBlock(0).Desc;
+        ParamMap2UserDlgProc slots = materialDesc.GetUserDlgProc(blockDesc, 1);
         slots.SetThing(material);
         slots.DlgProc(0, null, rollup, WM_INITDIALOG, 0, 0);
         Console.WriteLine("slot rollup opened on item data 1: {0}", Shown(rollup, 1014, 1015, 1057));
@@ -61,11 +66,16 @@ internal static class Program
         Console.WriteLine("slot rollup after choosing item data 0: {0}", Shown(rollup, 1014, 1015, 1057));
 
         IntPtr tabs = new IntPtr(2);
-        RWMaterialDlgProc tabDialog = PluginEntry.ThePlugin.MaterialDlgProc;
+        IntPtr tabControl = NativeMethods.GetDlgItem(tabs, 1003);
+        int[] pages = Enumerable.Range(1100, 8).ToArray();
+        RWMaterialDlgProc tabDialog = (RWMaterialDlgProc)materialDesc.GetUserDlgProc(blockDesc, 0);
         tabDialog.SetThing(material);
         tabDialog.DlgProc(0, null, tabs, WM_INITDIALOG, 0, 0);
         tabDialog.SelectTab(10);
-        Console.WriteLine("tab dialog, tab 10 asked: tab {0} selected; pages {1}", NativeMethods.SendMessage(NativeMethods.GetDlgItem(tabs, 1003), TCM_GETCURSEL, 0, 0), Shown(tabs, Enumerable.Range(1100, 8).ToArray()));
+        Console.WriteLine("tab dialog, tab 10 asked: tab {0} selected; pages {1}", NativeMethods.SendMessage(tabControl, TCM_GETCURSEL, 0, 0), Shown(tabs, pages));
+        NativeMethods.SendMessage(tabControl, TCM_SETCURSEL, 5, 0);
+        tabDialog.DlgProc(0, null, tabs, WM_NOTIFY, 1003, 0);
+        Console.WriteLine("tab dialog, tab 5 clicked: pages {0}", Shown(tabs, pages));
 
         for (int i = 2; i <= 3; i++)
         {

@@ -7,7 +7,7 @@ public class MaterialDialogTests : PluginTest
 
     private static RWMaterialDlgProc OpenDialog(IntPtr hDlg, RWMaterial material)
     {
-        RWMaterialDlgProc proc = PluginEntry.ThePlugin.MaterialDlgProc;
+        RWMaterialDlgProc proc = (RWMaterialDlgProc)UserDlgProc(0);
         if (material != null)
         {
             proc.SetThing(material);
@@ -29,8 +29,19 @@ public class MaterialDialogTests : PluginTest
         Assert.Equal(0, User32.Send(hDlg, TabControl, User32.TCM_GETCURSEL));
         Assert.True(User32.Visible(hDlg, 1100));
         Assert.False(User32.Visible(hDlg, 1107));
-        proc.SelectTab(3);
-        Assert.Equal(3, User32.Send(hDlg, TabControl, User32.TCM_GETCURSEL));
+    }
+
+    [Fact]
+    public void TabControlNotificationShowsTheClickedTabsPage()
+    {
+        IntPtr hDlg = new IntPtr(0x5400);
+        RWMaterialDlgProc proc = OpenDialog(hDlg, CreateMaterial());
+        proc.SelectTab(0);
+        User32.Send(hDlg, TabControl, User32.TCM_SETCURSEL, 3);
+        proc.DlgProc(0, null, hDlg, User32.WM_NOTIFY, 1004, 0);
+        Assert.True(User32.Visible(hDlg, 1100));
+        Assert.False(User32.Visible(hDlg, 1103));
+        proc.DlgProc(0, null, hDlg, User32.WM_NOTIFY, TabControl, 0);
         Assert.True(User32.Visible(hDlg, 1103));
         Assert.False(User32.Visible(hDlg, 1100));
     }
@@ -51,18 +62,18 @@ public class MaterialDialogTests : PluginTest
         RWMaterial material = CreateMaterial();
         material.SetSubTexmap(4, new Texmap());
         Assert.Equal(0, User32.Send(hDlg, 1204, User32.BM_GETCHECK));
-        OpenDialog(hDlg, material);
+        RWMaterialDlgProc proc = OpenDialog(hDlg, material);
         material.SetSubTexmap(5, new Texmap());
         Assert.Equal(1, User32.Send(hDlg, 1205, User32.BM_GETCHECK));
         material.SetSubTexmap(5, null);
         Assert.Equal(0, User32.Send(hDlg, 1205, User32.BM_GETCHECK));
-        PluginEntry.ThePlugin.MaterialDlgProc.DlgProc(0, null, hDlg, User32.WM_DESTROY, 0, 0);
+        proc.DlgProc(0, null, hDlg, User32.WM_DESTROY, 0, 0);
         material.SetSubTexmap(6, new Texmap());
         Assert.Equal(0, User32.Send(hDlg, 1206, User32.BM_GETCHECK));
     }
 }
 
-public class SlotRollupTests
+public class SlotRollupTests : PluginTest
 {
     private const int Combo = 1033;
     private static readonly int[] SlotControls = { 1014, 1015, 1057 };
@@ -92,7 +103,7 @@ public class SlotRollupTests
     [Fact]
     public void ItemDataOneHidesTheSlotControlsWhenTheRollupOpens()
     {
-        ParamMap2UserDlgProc proc = new RWMaterialSlotDlgProc();
+        ParamMap2UserDlgProc proc = UserDlgProc(1);
         IntPtr hWnd = Rollup(0x6100, 1);
         Assert.Equal(0, proc.DlgProc(0, null, hWnd, User32.WM_INITDIALOG, 0, 0));
         AssertSlotControlsVisible(hWnd, false);
@@ -101,7 +112,7 @@ public class SlotRollupTests
     [Fact]
     public void SelectionChangeOfTheComboShowsOrHidesTheSlotControls()
     {
-        ParamMap2UserDlgProc proc = new RWMaterialSlotDlgProc();
+        ParamMap2UserDlgProc proc = UserDlgProc(1);
         IntPtr hWnd = Rollup(0x6200, 1);
         proc.DlgProc(0, null, hWnd, User32.WM_INITDIALOG, 0, 0);
         User32.Send(hWnd, Combo, User32.CB_SETCURSEL, 0);
@@ -115,7 +126,7 @@ public class SlotRollupTests
     [Fact]
     public void OtherNotificationsAreIgnored()
     {
-        ParamMap2UserDlgProc proc = new RWMaterialSlotDlgProc();
+        ParamMap2UserDlgProc proc = UserDlgProc(1);
         IntPtr hWnd = Rollup(0x6300, 1);
         proc.DlgProc(0, null, hWnd, User32.WM_COMMAND, Command(1034, 1), 0);
         proc.DlgProc(0, null, hWnd, User32.WM_COMMAND, Command(Combo, 3), 0);

@@ -3,6 +3,7 @@ using System;
 public partial class RWMaterialDlgProc
 {
     private const uint WM_DESTROY = 0x0002;
+    private const uint WM_NOTIFY = 0x004E;
     private const uint WM_INITDIALOG = 0x0110;
     private const uint TCM_GETCURSEL = 0x130B;
     private const uint BM_SETCHECK = 0x00F1;
@@ -33,6 +34,10 @@ public partial class RWMaterialDlgProc
         else if (msg == WM_DESTROY)
         {
             hDlg = IntPtr.Zero;
+        }
+        else if (msg == WM_NOTIFY && wParam == 1003)
+        {
+            UpdatePage();
         }
         return 0;
     }

@@ -3,7 +3,7 @@ using RWMaxPluginNET;
 
 /// <summary>
 /// The plug-in object that LibInitialize builds: the class descriptors it hands to the host, the
-/// material's param block description and dialog procedure, and the chosen log level.
+/// material's param block description and dialog procedures, and the chosen log level.
 /// </summary>
 public partial class RWMaxPlugin : IDisposable
 {
@@ -16,12 +16,16 @@ public partial class RWMaxPlugin : IDisposable
     public readonly RWSceneExportAnimationDesc AnimationExportClassDesc = new RWSceneExportAnimationDesc();
     public readonly ParamBlockDesc2 MaterialParamBlockDesc;
     public readonly RWMaterialDlgProc MaterialDlgProc = new RWMaterialDlgProc();
+    public readonly RWMaterialSlotDlgProc MaterialSlotDlgProc = new RWMaterialSlotDlgProc();
     public int LogLevel;
 
     public RWMaxPlugin()
     {
         MaterialParamBlockDesc = new ParamBlockDesc2(0, MaterialClassDesc);
         MaterialParamBlockDesc.AddParameter(MapsParamId, new RWMapAccessor());
+        // The tab dialog is the block's map 0 and the slot rollup its map 1.
+        MaterialClassDesc.SetUserDlgProc(MaterialParamBlockDesc, MaterialDlgProc);
+        MaterialClassDesc.SetUserDlgProc(MaterialParamBlockDesc, 1, MaterialSlotDlgProc);
     }
 
     /// <summary>
@@ -33,10 +37,11 @@ public partial class RWMaxPlugin : IDisposable
     }
 
     /// <summary>
-    /// Releases the dialog procedure the plug-in owns; all else it holds is managed.
+    /// Releases the dialog procedures the plug-in owns; all else it holds is managed.
     /// </summary>
     public void Dispose()
     {
         MaterialDlgProc.DeleteThis();
+        MaterialSlotDlgProc.DeleteThis();
     }
 }

@@ -173,6 +173,24 @@ public abstract class ClassDesc
 public abstract class ClassDesc2 : ClassDesc
 {
     internal readonly List<ParamBlockDesc2> paramBlockDescs = new List<ParamBlockDesc2>();
+    // The procedure each rollout (block description, map id) calls; the host's param map finds it here.
+    private readonly Dictionary<(ParamBlockDesc2, short), ParamMap2UserDlgProc> userDlgProcs = new Dictionary<(ParamBlockDesc2, short), ParamMap2UserDlgProc>();
+
+    public void SetUserDlgProc(ParamBlockDesc2 pbd, ParamMap2UserDlgProc proc)
+    {
+        SetUserDlgProc(pbd, 0, proc);
+    }
+
+    public void SetUserDlgProc(ParamBlockDesc2 pbd, short mapId, ParamMap2UserDlgProc proc)
+    {
+        userDlgProcs[(pbd, mapId)] = proc;
+    }
+
+    public ParamMap2UserDlgProc GetUserDlgProc(ParamBlockDesc2 pbd, short mapId = 0)
+    {
+        userDlgProcs.TryGetValue((pbd, mapId), out ParamMap2UserDlgProc proc);
+        return proc;
+    }
 
     /// <summary>
     /// Gives obj a fresh param block for each block description made for this class, as reference
