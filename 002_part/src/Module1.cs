@@ -951,14 +951,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Accessor for the map table. Writing table entry tabIndex replaces reference tabIndex + 9 on
-    /// the owner, so entry 0 goes to reference 9 and entry 7 to reference 16, the last of the 17
-    /// references. The value is read as a raw pointer, and the final 1 is passed through as
+    /// Accessor for the map table. Writing table entry tabIndex replaces reference tabIndex + 8
+    /// (MapRefBase) on the owner, so entry 0 goes to reference 8 and entry 8 to reference 16, the
+    /// last of the 17 references. The value is read as a raw pointer, and the final 1 is passed through as
     /// ReplaceReference's last argument.
     /// </summary>
     internal unsafe static void Set(RWMaterialParams.RWMapAccessor* a, PB2Value* v, ReferenceMaker* owner, short id, int tabIndex, int t)
     {
-        ReplaceReference(owner, tabIndex + 9, (ReferenceTarget*)(*(long*)(void*)v), 1);
+        ReplaceReference(owner, tabIndex + 8, (ReferenceTarget*)(*(long*)(void*)v), 1);
     }
 
     internal unsafe static void Destruct(RWMaterialParams.RWMapAccessor* a)
@@ -1457,9 +1457,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// 9 texture map slots. With table entries stored from reference 9 on, they take references 9
-    /// to 17 counted inclusively only if the table starts at entry 0, so changing either count
-    /// needs the reference layout changed too.
+    /// 9 texture map slots. With table entries stored from reference 8 on, they take references 8
+    /// to 16, so changing either count needs the reference layout changed too.
     /// </summary>
     internal unsafe static int NumSubTexmaps(RWMaterial* a)
     {
@@ -1504,8 +1503,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Reports 8 as the first map reference; this is the value the host uses, independent of the +9
-    /// used in the map accessor.
+    /// Reports 8 as the first map reference; this is the value the host uses, and the map accessor
+    /// stores from it.
     /// </summary>
     internal unsafe static int MapRefBase(RWMaterial* a)
     {
