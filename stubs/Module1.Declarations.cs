@@ -1,4 +1,4 @@
-// The declarations that the plug-in's decompiled native module (002_part/src/Module1.cs) uses and
+// The declarations that the plug-in's decompiled native module (src/Module1.cs) uses and
 // does not hold: its native image, its global fields and the native functions it calls. The natives
 // are thunks into that image, which is not on these machines; nothing here calls them.
 using System.Runtime.CompilerServices;
