@@ -811,7 +811,7 @@ internal partial class Module1
             {
                 if (a != null)
                 {
-                    c = anz(a);
+                    c = ConstructRWMaxPlugin(a);
                 }
                 else
                 {
@@ -845,7 +845,7 @@ internal partial class Module1
         {
             // The object's cleanup runs before its memory is freed; a holds the same pointer so
             // the delete uses it after ps is consulted.
-            aoi(ps);
+            DestructRWMaxPlugin(ps);
             delete(a);
         }
         ps = null;
@@ -977,8 +977,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Shows the options dialog modally. Only an OK result passes the plug-in on to aoj; Cancel or
-    /// closing leaves everything as it was.
+    /// Shows the options dialog modally. Only an OK result passes the plug-in on to UpdateLogLevel;
+    /// Cancel or closing leaves everything as it was.
     /// </summary>
     internal unsafe static void ShowOptions(RWMaxPlugin* a)
     {
@@ -989,7 +989,7 @@ internal partial class Module1
             // when called from ExecuteAction.
             if (rWOptionsForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                aoj(ps);
+                UpdateLogLevel(ps);
             }
         }
         finally
@@ -1239,7 +1239,7 @@ internal partial class Module1
 
     internal unsafe static void Destruct(RWNamedShaders* a)
     {
-        arp((std.NamedShaderVector*)(void*)a);
+        DestructNamedShaderVector((std.NamedShaderVector*)(void*)a);
     }
 
     /// <summary>
@@ -1273,7 +1273,7 @@ internal partial class Module1
             }
             else
             {
-                arx(_Pdest, _Src);
+                ConstructRWNamedShader(_Pdest, _Src);
                 b = true;
             }
         }
@@ -1354,7 +1354,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = ase(ptr);
+                result = ConstructRWSceneExportAnimation(ptr);
             }
             else
             {
@@ -2099,7 +2099,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = avr(ptr, (ClassDesc2*)(void*)a, loading);
+                result = ConstructRWMaterial(ptr, (ClassDesc2*)(void*)a, loading);
             }
             else
             {
@@ -2149,12 +2149,12 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Destruct(std.MaterialSet* a)
     {
-        bfp((std.MaterialTree*)(void*)a);
+        DestructMaterialTree((std.MaterialTree*)(void*)a);
     }
 
     internal unsafe static void Destruct(std.ObjectSet* a)
     {
-        bfs((std.ObjectTree*)(void*)a);
+        DestructObjectTree((std.ObjectTree*)(void*)a);
     }
 
     internal unsafe static int SupportsOptions(RWSceneExportGeometry* a, int ext, uint options)
@@ -2325,13 +2325,13 @@ internal partial class Module1
 
     internal unsafe static std.MaterialSetIterator* PreIncrement(std.MaterialSetIterator* a)
     {
-        bjc((std.MaterialTreeConstIterator*)(void*)a);
+        IncrementMaterialTreeIterator((std.MaterialTreeConstIterator*)(void*)a);
         return a;
     }
 
     internal unsafe static std.ObjectSetIterator* PreIncrement(std.ObjectSetIterator* a)
     {
-        bjd((std.ObjectTreeConstIterator*)(void*)a);
+        IncrementObjectTreeIterator((std.ObjectTreeConstIterator*)(void*)a);
         return a;
     }
 
@@ -2347,13 +2347,13 @@ internal partial class Module1
 
     internal unsafe static std.MaterialSetIterator* PreDecrement(std.MaterialSetIterator* a)
     {
-        bke((std.MaterialTreeConstIterator*)(void*)a);
+        DecrementMaterialTreeIterator((std.MaterialTreeConstIterator*)(void*)a);
         return a;
     }
 
     internal unsafe static std.ObjectSetIterator* PreDecrement(std.ObjectSetIterator* a)
     {
-        bkf((std.ObjectTreeConstIterator*)(void*)a);
+        DecrementObjectTreeIterator((std.ObjectTreeConstIterator*)(void*)a);
         return a;
     }
 
@@ -2375,7 +2375,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = bdm(ptr);
+                result = ConstructRWSceneExportGeometry(ptr);
             }
             else
             {
@@ -2492,10 +2492,10 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsInitializationNeeded()
     {
-        // Initialisation is needed in two cases: ajb is false while blu holds, or aje is false
-        // while blv holds and native startup has not begun.
+        // Initialisation is needed in two cases: the module has per-process initialisation that has
+        // not run, or it has native initialisation that has not run and native startup has not begun.
         int num;
-        if ((blu() && !ajb) || (blv() && !aje && __native_startup_state == __enative_startup_state.__uninitialized))
+        if ((HasPerProcessInitialization() && !DefaultDomainInitializedPerProcess) || (HasNativeInitialization() && !DefaultDomainInitializedNative && __native_startup_state == __enative_startup_state.__uninitialized))
         {
             num = 1;
         }
@@ -2509,7 +2509,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsUninitializationNeeded()
     {
-        return ajd;
+        return DefaultDomainNeedsUninitialization;
     }
 
     internal static void ResetInitialized()
@@ -2551,7 +2551,7 @@ internal partial class Module1
     internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* a)
     {
         AssignGCRoot((GCRootString*)(void*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        bly();
+        InitializeDefaultDomain();
     }
 
     [SecurityCritical]
@@ -2570,28 +2570,28 @@ internal partial class Module1
 
     /// <summary>
     /// Runs the exit callbacks, then resets the flags so a later load can initialise again. The C
-    /// runtime is shut down only when aji is set, and native startup state goes back to
-    /// uninitialized with it.
+    /// runtime is shut down only when DefaultDomainStartedNativeRuntime is set, and native startup
+    /// state goes back to uninitialized with it.
     /// </summary>
     [SecurityCritical]
     internal unsafe static int UninitializeDefaultDomain(void* cookie)
     {
         _exit_callback();
-        ajb = false;
-        if (aji)
+        DefaultDomainInitializedPerProcess = false;
+        if (DefaultDomainStartedNativeRuntime)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            aji = false;
+            DefaultDomainStartedNativeRuntime = false;
         }
-        aje = false;
+        DefaultDomainInitializedNative = false;
         return 0;
     }
 
     /// <summary>
     /// Runs once per domain: it requires Initialized, and the exchange on Uninitialized lets only
-    /// the first caller through. The app domain exit list always runs; bmp runs only when the count
-    /// ajf drops to zero.
+    /// the first caller through. The app domain exit list always runs; UninitializeAfterLastDomain
+    /// runs only when the count InitializedDomainCount drops to zero.
     /// </summary>
     [SecurityCritical]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -2600,11 +2600,11 @@ internal partial class Module1
     {
         if (Initialized != 0 && Interlocked.Exchange(ref Uninitialized, 1) == 0)
         {
-            bool num = Interlocked.Decrement(ref ajf) == 0;
+            bool num = Interlocked.Decrement(ref InitializedDomainCount) == 0;
             UninitializeAppDomain();
             if (num)
             {
-                bmp();
+                UninitializeAfterLastDomain();
             }
         }
     }
@@ -2620,11 +2620,11 @@ internal partial class Module1
     {
         try
         {
-            bool num = Interlocked.Decrement(ref ajf) == 0;
+            bool num = Interlocked.Decrement(ref InitializedDomainCount) == 0;
             UninitializeAppDomain();
             if (num)
             {
-                bmp();
+                UninitializeAfterLastDomain();
             }
         }
         catch (Exception nestedException)
@@ -2651,8 +2651,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The increment of ajf sits in a constrained finally, so it cannot be interrupted between the
-    /// count and the active flag; Cleanup then runs only when the count was really taken.
+    /// The increment of InitializedDomainCount sits in a constrained finally, so it cannot be
+    /// interrupted between the count and the active flag; Cleanup then runs only when the count was
+    /// really taken.
     /// </summary>
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [SecurityCritical]
@@ -2672,10 +2673,10 @@ internal partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref ajf);
+                Interlocked.Increment(ref InitializedDomainCount);
                 active = true;
             }
-            bmm(a);
+            RunInitializationSteps(a);
         }
         catch (Exception exceptionInfo)
         {
@@ -2761,7 +2762,7 @@ internal partial class Module1
     internal unsafe static void SetLockObject(object value)
     {
         LockHandle = null;
-        bnc(value);
+        StoreLockObject(value);
     }
 
     [SecuritySafeCritical]
@@ -2770,7 +2771,7 @@ internal partial class Module1
     internal unsafe static bool IsLockInitialized()
     {
         int num;
-        if (bnd() == null)
+        if (GetLockObject() == null)
         {
             num = 0;
         }
@@ -2798,8 +2799,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// At zero references bne runs. The count is not guarded against going below zero, so each
-    /// RemoveLockRef must match one AddLockRef.
+    /// At zero references DestroyLockObject runs. The count is not guarded against going below zero,
+    /// so each RemoveLockRef must match one AddLockRef.
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
@@ -2808,7 +2809,7 @@ internal partial class Module1
         LockRefCount--;
         if (LockRefCount == 0)
         {
-            bne();
+            DestroyLockObject();
         }
     }
 
@@ -2816,14 +2817,14 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static void EnterLock()
     {
-        Monitor.Enter(bnd());
+        Monitor.Enter(GetLockObject());
     }
 
     [SecurityCritical]
     [DebuggerStepThrough]
     internal unsafe static void ExitLock()
     {
-        Monitor.Exit(bnd());
+        Monitor.Exit(GetLockObject());
     }
 
     /// <summary>
@@ -2888,9 +2889,9 @@ internal partial class Module1
         if (InitializeLock() == flag)
         {
             IntPtr intPtr = Marshal.AllocHGlobal(256);
-            ajq = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
-            ajr = ajq;
-            ajp = 32uL;
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32uL;
             result = 1;
         }
         return result;

@@ -17,14 +17,14 @@ internal partial class Module1
     internal static _GUID xg;
     internal static _GUID GUID_NULL;
     internal unsafe static void* __imp_defaultDim;
-    internal static bool ajb;
-    internal static bool ajd;
-    internal static bool aje;
-    internal static bool aji;
-    internal static int ajf;
-    internal static ulong ajp;
-    internal unsafe static delegate*<void>* ajq;
-    internal unsafe static delegate*<void>* ajr;
+    internal static bool DefaultDomainInitializedPerProcess;
+    internal static bool DefaultDomainNeedsUninitialization;
+    internal static bool DefaultDomainInitializedNative;
+    internal static bool DefaultDomainStartedNativeRuntime;
+    internal static int InitializedDomainCount;
+    internal static ulong __exit_list_size_m;
+    internal unsafe static delegate*<void>* __onexitbegin_m;
+    internal unsafe static delegate*<void>* __onexitend_m;
     internal static uint __native_dllmain_reason;
     internal static uint __native_vcclrit_reason;
     internal static __enative_startup_state __native_startup_state;
@@ -37,114 +37,114 @@ internal partial class Module1
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern RWMaxPlugin* anz(RWMaxPlugin* p0);
+    internal unsafe static extern RWMaxPlugin* ConstructRWMaxPlugin(RWMaxPlugin* p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void aoi(RWMaxPlugin* p0);
+    internal unsafe static extern void DestructRWMaxPlugin(RWMaxPlugin* p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void aoj(RWMaxPlugin* p0);
+    internal unsafe static extern void UpdateLogLevel(RWMaxPlugin* p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void arp(std.NamedShaderVector* p0);
+    internal unsafe static extern void DestructNamedShaderVector(std.NamedShaderVector* p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void arx(RWNamedShader* p0, RWNamedShader* p1);
+    internal unsafe static extern void ConstructRWNamedShader(RWNamedShader* p0, RWNamedShader* p1);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern RWSceneExportAnimation* ase(RWSceneExportAnimation* p0);
+    internal unsafe static extern RWSceneExportAnimation* ConstructRWSceneExportAnimation(RWSceneExportAnimation* p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern RWMaterial* avr(RWMaterial* p0, ClassDesc2* p1, int p2);
+    internal unsafe static extern RWMaterial* ConstructRWMaterial(RWMaterial* p0, ClassDesc2* p1, int p2);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern RWSceneExportGeometry* bdm(RWSceneExportGeometry* p0);
+    internal unsafe static extern RWSceneExportGeometry* ConstructRWSceneExportGeometry(RWSceneExportGeometry* p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void bfp(std.MaterialTree* p0);
+    internal unsafe static extern void DestructMaterialTree(std.MaterialTree* p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void bfs(std.ObjectTree* p0);
+    internal unsafe static extern void DestructObjectTree(std.ObjectTree* p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void bjc(std.MaterialTreeConstIterator* p0);
+    internal unsafe static extern void IncrementMaterialTreeIterator(std.MaterialTreeConstIterator* p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void bjd(std.ObjectTreeConstIterator* p0);
+    internal unsafe static extern void IncrementObjectTreeIterator(std.ObjectTreeConstIterator* p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void bke(std.MaterialTreeConstIterator* p0);
+    internal unsafe static extern void DecrementMaterialTreeIterator(std.MaterialTreeConstIterator* p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void bkf(std.ObjectTreeConstIterator* p0);
-
-    [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static extern bool blu();
+    internal unsafe static extern void DecrementObjectTreeIterator(std.ObjectTreeConstIterator* p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static extern bool blv();
+    internal unsafe static extern bool HasPerProcessInitialization();
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void bly();
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static extern bool HasNativeInitialization();
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void bmm(CrtImplementationDetails.LanguageSupport* p0);
+    internal unsafe static extern void InitializeDefaultDomain();
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void bmp();
+    internal unsafe static extern void RunInitializationSteps(CrtImplementationDetails.LanguageSupport* p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void bnc(object p0);
+    internal unsafe static extern void UninitializeAfterLastDomain();
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern object bnd();
+    internal unsafe static extern void StoreLockObject(object p0);
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal unsafe static extern void bne();
+    internal unsafe static extern object GetLockObject();
+
+    [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal unsafe static extern void DestroyLockObject();
 
     [DllImport(NativeImage, SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
