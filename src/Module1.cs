@@ -840,13 +840,11 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int LibShutdown()
     {
-        RWMaxPlugin* a = ps;
         if (ps != null)
         {
-            // The object's cleanup runs before its memory is freed; a holds the same pointer so
-            // the delete uses it after ps is consulted.
+            // The object's cleanup runs before its memory is freed.
             DestructRWMaxPlugin(ps);
-            delete(a);
+            delete(ps);
         }
         ps = null;
         // The form is uninitialised after the native object is gone, in the reverse order of
@@ -899,7 +897,7 @@ internal partial class Module1
             // 273 is WM_COMMAND: the low word of wParam is the control id (1033, the combo box)
             // and the high word is the notification code, where 1 is CBN_SELCHANGE. Other commands
             // from the same control are ignored.
-            if (msg == 273 && (ushort)(uint)wParam == 1033 && (ushort)(uint)(wParam >> 16) == 1)
+            if (msg == 273 && (ushort)wParam == 1033 && (ushort)(wParam >> 16) == 1)
             {
                 UpdateSlotControls(a, hWnd);
             }
@@ -925,28 +923,28 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void UpdateSlotControls(RWMaterialSlotDlgProc* a, HWND__* hWnd)
     {
-        HWND__* ptr = GetDlgItem(hWnd, 1033);
-        HWND__* ptr2 = GetDlgItem(hWnd, 1014);
-        HWND__* ptr3 = GetDlgItem(hWnd, 1015);
-        HWND__* ptr4 = GetDlgItem(hWnd, 1057);
+        HWND__* combo = GetDlgItem(hWnd, 1033);
+        HWND__* firstControl = GetDlgItem(hWnd, 1014);
+        HWND__* secondControl = GetDlgItem(hWnd, 1015);
+        HWND__* thirdControl = GetDlgItem(hWnd, 1057);
         // 327 is CB_GETCURSEL. It returns -1 when nothing is selected; that value is passed on
         // unchanged.
-        int num = (int)SendMessageW(ptr, 327u, 0uL, 0L);
+        int selection = (int)SendMessageW(combo, 327u, 0uL, 0L);
         // 336 is CB_GETITEMDATA, so the decision rests on the data stored with the item, not on
         // its position. Item data 1 hides the three controls; any other value, including the error
         // result for no selection, shows them.
-        if ((int)SendMessageW(ptr, 336u, (ulong)num, 0L) == 1)
+        if ((int)SendMessageW(combo, 336u, (ulong)selection, 0L) == 1)
         {
             // ShowWindow with 0 is SW_HIDE; the branch below uses 5, SW_SHOW.
-            ShowWindow(ptr2, 0);
-            ShowWindow(ptr3, 0);
-            ShowWindow(ptr4, 0);
+            ShowWindow(firstControl, 0);
+            ShowWindow(secondControl, 0);
+            ShowWindow(thirdControl, 0);
         }
         else
         {
-            ShowWindow(ptr2, 5);
-            ShowWindow(ptr3, 5);
-            ShowWindow(ptr4, 5);
+            ShowWindow(firstControl, 5);
+            ShowWindow(secondControl, 5);
+            ShowWindow(thirdControl, 5);
         }
     }
 
@@ -958,22 +956,22 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Set(RWMaterialParams.RWMapAccessor* a, PB2Value* v, ReferenceMaker* owner, short id, int tabIndex, int t)
     {
-        ReplaceReference(owner, tabIndex + 8, (ReferenceTarget*)(*(long*)(void*)v), 1);
+        ReplaceReference(owner, tabIndex + 8, (ReferenceTarget*)(*(long*)v), 1);
     }
 
     internal unsafe static void Destruct(RWMaterialParams.RWMapAccessor* a)
     {
-        DestructInterfaceServer((InterfaceServer*)(void*)a);
+        DestructInterfaceServer((InterfaceServer*)a);
     }
 
     internal unsafe static void Destruct(PBAccessor* a)
     {
-        DestructInterfaceServer((InterfaceServer*)(void*)a);
+        DestructInterfaceServer((InterfaceServer*)a);
     }
 
     internal unsafe static void Destruct(RWMaterialClassDesc* a)
     {
-        DestructClassDesc2((ClassDesc2*)(void*)a);
+        DestructClassDesc2((ClassDesc2*)a);
     }
 
     /// <summary>
@@ -982,19 +980,19 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ShowOptions(RWMaxPlugin* a)
     {
-        RWMaxPluginNET.RWOptionsForm rWOptionsForm = new RWMaxPluginNET.RWOptionsForm();
+        RWMaxPluginNET.RWOptionsForm form = new RWMaxPluginNET.RWOptionsForm();
         try
         {
             // The global ps is used rather than the argument a; both come from the same object
             // when called from ExecuteAction.
-            if (rWOptionsForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 UpdateLogLevel(ps);
             }
         }
         finally
         {
-            ((System.IDisposable)rWOptionsForm).Dispose();
+            form.Dispose();
         }
     }
 
@@ -1239,7 +1237,7 @@ internal partial class Module1
 
     internal unsafe static void Destruct(RWNamedShaders* a)
     {
-        DestructNamedShaderVector((std.NamedShaderVector*)(void*)a);
+        DestructNamedShaderVector((std.NamedShaderVector*)a);
     }
 
     /// <summary>
@@ -1248,7 +1246,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static RWNamedShader* GetShader(RWNamedShaders* a, int index)
     {
-        return (RWNamedShader*)(index * 88L + *(long*)(void*)a);
+        return (RWNamedShader*)(index * 88L + *(long*)a);
     }
 
     internal unsafe static void Deallocate(std.NamedShaderAllocator* a, RWNamedShader* _Ptr, ulong __unnamed001)
@@ -1305,8 +1303,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int SupportsOptions(RWSceneExportAnimation* a, int ext, uint options)
     {
-        bool flag = options == 1;
-        return flag ? 1 : 0;
+        return options == 1 ? 1 : 0;
     }
 
     internal unsafe static void Deallocate(std.AnimationNodeAllocator* a, cIAAnimationNode* _Ptr, ulong __unnamed001)
@@ -1326,7 +1323,7 @@ internal partial class Module1
 
     internal unsafe static std.NodePtrIterator* ConstructIterator(std.NodePtrIterator* a, INode** _Parg, std._Container_base0* _Pvector)
     {
-        *(long*)(void*)a = (long)(void*)_Parg;
+        *(long*)a = (long)_Parg;
         return a;
     }
 
@@ -1389,12 +1386,12 @@ internal partial class Module1
 
     internal unsafe static void Destruct(SkinSearch.Scope.FindSkinOnStatck* a)
     {
-        DestructInterfaceServer((InterfaceServer*)(void*)a);
+        DestructInterfaceServer((InterfaceServer*)a);
     }
 
     internal unsafe static void Destruct(GeomPipelineEnumProc* a)
     {
-        DestructInterfaceServer((InterfaceServer*)(void*)a);
+        DestructInterfaceServer((InterfaceServer*)a);
     }
 
     internal unsafe static void ResetGuid()
@@ -1404,7 +1401,7 @@ internal partial class Module1
 
     internal unsafe static void Destruct(msclr.interop.details.CharBuffer* a)
     {
-        DeleteArray((void*)(*(long*)(void*)a));
+        DeleteArray((void*)(*(long*)a));
     }
 
     internal unsafe static void GetClassName(RWMaterial* a, WStr* s)
@@ -1440,7 +1437,7 @@ internal partial class Module1
 
     internal unsafe static void Destruct(Mtl* a)
     {
-        DestructMtlBase((MtlBase*)(void*)a);
+        DestructMtlBase((MtlBase*)a);
     }
 
     internal unsafe static void Update(RWMaterial* a, int t, Interval* valid)
@@ -2099,7 +2096,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = ConstructRWMaterial(ptr, (ClassDesc2*)(void*)a, loading);
+                result = ConstructRWMaterial(ptr, (ClassDesc2*)a, loading);
             }
             else
             {
@@ -2149,18 +2146,17 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void Destruct(std.MaterialSet* a)
     {
-        DestructMaterialTree((std.MaterialTree*)(void*)a);
+        DestructMaterialTree((std.MaterialTree*)a);
     }
 
     internal unsafe static void Destruct(std.ObjectSet* a)
     {
-        DestructObjectTree((std.ObjectTree*)(void*)a);
+        DestructObjectTree((std.ObjectTree*)a);
     }
 
     internal unsafe static int SupportsOptions(RWSceneExportGeometry* a, int ext, uint options)
     {
-        bool flag = options == 1;
-        return flag ? 1 : 0;
+        return options == 1 ? 1 : 0;
     }
 
     /// <summary>
@@ -2180,31 +2176,31 @@ internal partial class Module1
     /// </summary>
     internal unsafe static ChunkOffset* InitOffset(ChunkOffset* a, uint offset)
     {
-        *(int*)(void*)a = (int)offset;
+        *(int*)a = (int)offset;
         return a;
     }
 
     internal unsafe static BlockOffset* InitOffset(BlockOffset* a, uint offset)
     {
-        *(int*)(void*)a = (int)offset;
+        *(int*)a = (int)offset;
         return a;
     }
 
     internal unsafe static cIGInstance* At(std.InstanceVector* a, ulong _Pos)
     {
         // Instances are 260 bytes apart: position 2 is base + 520. No bounds check is made.
-        return (cIGInstance*)((long)(_Pos * 260uL) + *(long*)(void*)a);
+        return (cIGInstance*)((long)(_Pos * 260uL) + *(long*)a);
     }
 
     internal unsafe static Matrix3* At(std.MatrixVector* a, ulong _Pos)
     {
         // Matrices are 52 bytes apart: position 2 is base + 104. No bounds check is made.
-        return (Matrix3*)((long)(_Pos * 52uL) + *(long*)(void*)a);
+        return (Matrix3*)((long)(_Pos * 52uL) + *(long*)a);
     }
 
     internal unsafe static std.PointerVectorIterator* Begin(std.PointerVector* a, std.PointerVectorIterator* c)
     {
-        *(long*)(void*)c = *(long*)(void*)a;
+        *(long*)c = *(long*)a;
         return c;
     }
 
@@ -2213,19 +2209,19 @@ internal partial class Module1
     {
         // Iterators are equal when they hold the same element pointer; the owning container is not
         // compared.
-        return ((byte)((*(long*)(void*)a == *(long*)(void*)_Right) ? 1 : 0) != 0) ? true : false;
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IteratorEquals(std.MaterialSetIterator* a, std.MaterialSetIterator* _Right)
     {
-        return ((byte)((*(long*)(void*)a == *(long*)(void*)_Right) ? 1 : 0) != 0) ? true : false;
+        return *(long*)a == *(long*)_Right;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IteratorEquals(std.ObjectSetIterator* a, std.ObjectSetIterator* _Right)
     {
-        return ((byte)((*(long*)(void*)a == *(long*)(void*)_Right) ? 1 : 0) != 0) ? true : false;
+        return *(long*)a == *(long*)_Right;
     }
 
     internal unsafe static void Deallocate(std.VertexAllocator* a, cIGVertex* _Ptr, ulong __unnamed001)
@@ -2243,7 +2239,7 @@ internal partial class Module1
     {
         // Materials are ordered by pointer address, so the set holds each material once by
         // identity and its order varies between runs.
-        return ((byte)(((ulong)(*(long*)(void*)_Left) < (ulong)(*(long*)(void*)_Right)) ? 1 : 0) != 0) ? true : false;
+        return (ulong)(*(long*)_Left) < (ulong)(*(long*)_Right);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -2251,17 +2247,17 @@ internal partial class Module1
     {
         // Objects are ordered by pointer address, so shared objects appear once in the set and
         // iteration order is not stable between runs.
-        return ((byte)(((ulong)(*(long*)(void*)_Left) < (ulong)(*(long*)(void*)_Right)) ? 1 : 0) != 0) ? true : false;
+        return (ulong)(*(long*)_Left) < (ulong)(*(long*)_Right);
     }
 
     internal unsafe static std.MaterialTreeValue._Node* GetNode(std.MaterialTreeConstIterator* a)
     {
-        return (std.MaterialTreeValue._Node*)(*(long*)(void*)a);
+        return (std.MaterialTreeValue._Node*)(*(long*)a);
     }
 
     internal unsafe static std.ObjectTreeValue._Node* GetNode(std.ObjectTreeConstIterator* a)
     {
-        return (std.ObjectTreeValue._Node*)(*(long*)(void*)a);
+        return (std.ObjectTreeValue._Node*)(*(long*)a);
     }
 
     internal unsafe static void Deallocate(std.InstanceAllocator* a, cIGInstance* _Ptr, ulong __unnamed001)
@@ -2315,45 +2311,45 @@ internal partial class Module1
     /// </summary>
     internal unsafe static std.MaterialTreeValue._Node** LeftLink(std.MaterialTreeValue._Node* _Pnode)
     {
-        return (std.MaterialTreeValue._Node**)(void*)_Pnode;
+        return (std.MaterialTreeValue._Node**)_Pnode;
     }
 
     internal unsafe static std.ObjectTreeValue._Node** LeftLink(std.ObjectTreeValue._Node* _Pnode)
     {
-        return (std.ObjectTreeValue._Node**)(void*)_Pnode;
+        return (std.ObjectTreeValue._Node**)_Pnode;
     }
 
     internal unsafe static std.MaterialSetIterator* PreIncrement(std.MaterialSetIterator* a)
     {
-        IncrementMaterialTreeIterator((std.MaterialTreeConstIterator*)(void*)a);
+        IncrementMaterialTreeIterator((std.MaterialTreeConstIterator*)a);
         return a;
     }
 
     internal unsafe static std.ObjectSetIterator* PreIncrement(std.ObjectSetIterator* a)
     {
-        IncrementObjectTreeIterator((std.ObjectTreeConstIterator*)(void*)a);
+        IncrementObjectTreeIterator((std.ObjectTreeConstIterator*)a);
         return a;
     }
 
     internal unsafe static Mtl** KeyOf(std.MaterialKey* _Val)
     {
-        return (Mtl**)(void*)_Val;
+        return (Mtl**)_Val;
     }
 
     internal unsafe static Object** KeyOf(std.ObjectKey* _Val)
     {
-        return (Object**)(void*)_Val;
+        return (Object**)_Val;
     }
 
     internal unsafe static std.MaterialSetIterator* PreDecrement(std.MaterialSetIterator* a)
     {
-        DecrementMaterialTreeIterator((std.MaterialTreeConstIterator*)(void*)a);
+        DecrementMaterialTreeIterator((std.MaterialTreeConstIterator*)a);
         return a;
     }
 
     internal unsafe static std.ObjectSetIterator* PreDecrement(std.ObjectSetIterator* a)
     {
-        DecrementObjectTreeIterator((std.ObjectTreeConstIterator*)(void*)a);
+        DecrementObjectTreeIterator((std.ObjectTreeConstIterator*)a);
         return a;
     }
 
@@ -2420,42 +2416,15 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsSafeForManagedCode()
     {
-        int num;
         if (__native_dllmain_reason == uint.MaxValue)
         {
-            num = 0;
+            return true;
         }
-        else
-        {
-            num = 1;
-        }
-        if ((byte)num == 0)
+        if (__native_vcclrit_reason != uint.MaxValue)
         {
             return true;
         }
-        int num2;
-        if (__native_vcclrit_reason == uint.MaxValue)
-        {
-            num2 = 0;
-        }
-        else
-        {
-            num2 = 1;
-        }
-        if ((byte)num2 != 0)
-        {
-            return true;
-        }
-        int num3;
-        if ((byte)((__native_dllmain_reason == 1) ? 1 : 0) == 0 && (byte)((__native_dllmain_reason == 0) ? 1 : 0) == 0)
-        {
-            num3 = 1;
-        }
-        else
-        {
-            num3 = 0;
-        }
-        return (byte)num3 != 0;
+        return __native_dllmain_reason != 1 && __native_dllmain_reason != 0;
     }
 
     internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
@@ -2494,16 +2463,7 @@ internal partial class Module1
     {
         // Initialisation is needed in two cases: the module has per-process initialisation that has
         // not run, or it has native initialisation that has not run and native startup has not begun.
-        int num;
-        if ((HasPerProcessInitialization() && !DefaultDomainInitializedPerProcess) || (HasNativeInitialization() && !DefaultDomainInitializedNative && __native_startup_state == __enative_startup_state.__uninitialized))
-        {
-            num = 1;
-        }
-        else
-        {
-            num = 0;
-        }
-        return (byte)num != 0;
+        return (HasPerProcessInitialization() && !DefaultDomainInitializedPerProcess) || (HasNativeInitialization() && !DefaultDomainInitializedNative && __native_startup_state == __enative_startup_state.__uninitialized);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -2550,7 +2510,7 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* a)
     {
-        AssignGCRoot((GCRootString*)(void*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        AssignGCRoot((GCRootString*)a, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultDomain();
     }
 
@@ -2558,7 +2518,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* a)
     {
-        AssignGCRoot((GCRootString*)(void*)a, "The C++ module failed to load during registration for the unload events.\n");
+        AssignGCRoot((GCRootString*)a, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(DomainUnload);
     }
 
@@ -2640,14 +2600,14 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* a)
     {
-        ConstructGCRoot((GCRootString*)(void*)a);
+        ConstructGCRoot((GCRootString*)a);
         return a;
     }
 
     [SecurityCritical]
     internal unsafe static void DestructLanguageSupport(CrtImplementationDetails.LanguageSupport* a)
     {
-        DestructGCRoot((GCRootString*)(void*)a);
+        DestructGCRoot((GCRootString*)a);
     }
 
     /// <summary>
@@ -2666,7 +2626,7 @@ internal partial class Module1
         {
             // The GC root holds the message used if loading fails; later steps replace it with a
             // more specific one.
-            AssignGCRoot((GCRootString*)(void*)a, "The C++ module failed to load.\n");
+            AssignGCRoot((GCRootString*)a, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -2685,7 +2645,7 @@ internal partial class Module1
                 Cleanup(a, exceptionInfo);
             }
             // The exception carries whatever message the root held at the failing step.
-            ThrowModuleLoadException(GetGCRootTarget((GCRootString*)(void*)a), exceptionInfo);
+            ThrowModuleLoadException(GetGCRootTarget((GCRootString*)a), exceptionInfo);
         }
         catch
         {
@@ -2693,7 +2653,7 @@ internal partial class Module1
             {
                 Cleanup(a, null);
             }
-            ThrowModuleLoadException(GetGCRootTarget((GCRootString*)(void*)a), null);
+            ThrowModuleLoadException(GetGCRootTarget((GCRootString*)a), null);
         }
     }
 
@@ -2705,8 +2665,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal unsafe static GCRootString* ConstructGCRoot(GCRootString* a)
     {
-        IntPtr value = (IntPtr)GCHandle.Alloc(null);
-        *(long*)(void*)a = (long)value.ToPointer();
+        *(long*)a = (long)(IntPtr)GCHandle.Alloc(null);
         return a;
     }
 
@@ -2718,28 +2677,24 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static void DestructGCRoot(GCRootString* a)
     {
-        IntPtr value = new IntPtr(*(long*)(void*)a);
-        GCHandle gCHandle = (GCHandle)value;
-        gCHandle.Free();
-        *(long*)(void*)a = 0L;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)a);
+        handle.Free();
+        *(long*)a = 0L;
     }
 
     [SecurityCritical]
     [DebuggerStepThrough]
     internal unsafe static GCRootString* AssignGCRoot(GCRootString* a, string t)
     {
-        IntPtr value = new IntPtr(*(long*)(void*)a);
-        GCHandle gCHandle = (GCHandle)value;
-        gCHandle.Target = t;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)a);
+        handle.Target = t;
         return a;
     }
 
     [SecuritySafeCritical]
     internal unsafe static string GetGCRootTarget(GCRootString* a)
     {
-        IntPtr value = new IntPtr(*(long*)(void*)a);
-        GCHandle gCHandle = (GCHandle)value;
-        return (string)gCHandle.Target;
+        return (string)((GCHandle)new IntPtr(*(long*)a)).Target;
     }
 
     /// <summary>
@@ -2751,8 +2706,7 @@ internal partial class Module1
     {
         if (LockHandle != null)
         {
-            IntPtr value = new IntPtr(LockHandle);
-            return (ValueType)GCHandle.FromIntPtr(value);
+            return GCHandle.FromIntPtr(new IntPtr(LockHandle));
         }
         return null;
     }
@@ -2770,16 +2724,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsLockInitialized()
     {
-        int num;
-        if (GetLockObject() == null)
-        {
-            num = 0;
-        }
-        else
-        {
-            num = 1;
-        }
-        return (byte)num != 0;
+        return GetLockObject() != null;
     }
 
     /// <summary>
@@ -2884,12 +2829,10 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
-        if (InitializeLock() == flag)
+        if (InitializeLock())
         {
-            IntPtr intPtr = Marshal.AllocHGlobal(256);
-            __onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(Marshal.AllocHGlobal(256).ToPointer());
             __onexitend_m = __onexitbegin_m;
             __exit_list_size_m = 32uL;
             result = 1;
@@ -2907,8 +2850,7 @@ internal partial class Module1
     {
         if (InitializeLock())
         {
-            IntPtr intPtr = Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(Marshal.AllocHGlobal(256).ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32uL;
         }
@@ -2929,9 +2871,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
     {
-        ModuleHandle moduleHandle = GetThisModuleHandle();
-        RuntimeMethodHandle runtimeMethodHandle = moduleHandle.ResolveMethodHandle((int)(IntPtr)(void*)methodToken);
-        IntPtr functionPointer = runtimeMethodHandle.GetFunctionPointer();
-        return (delegate*<void*>)functionPointer.ToPointer();
+        RuntimeMethodHandle method = GetThisModuleHandle().ResolveMethodHandle((int)(IntPtr)methodToken);
+        return (delegate*<void*>)method.GetFunctionPointer().ToPointer();
     }
 }
