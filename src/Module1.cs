@@ -801,11 +801,11 @@ internal partial class Module1
     {
         if (ps == null)
         {
-            // 328 bytes are allocated, then the constructor runs in place. The flag e is set only
-            // after construction finishes, so if it throws, the finally block frees the raw memory
-            // instead of leaking it; ps is left unset in that case.
+            // 328 bytes are allocated, then the constructor runs in place. The flag constructed is
+            // set after construction finishes, so if it throws, the finally block frees the raw
+            // memory instead of leaking it; ps is left unset in that case.
             RWMaxPlugin* a = (RWMaxPlugin*)@new(328uL);
-            bool e = false;
+            bool constructed = false;
             RWMaxPlugin* c;
             try
             {
@@ -817,11 +817,11 @@ internal partial class Module1
                 {
                     c = null;
                 }
-                e = true;
+                constructed = true;
             }
             finally
             {
-                if (!e)
+                if (!constructed)
                 {
                     delete(a);
                 }
@@ -1256,28 +1256,28 @@ internal partial class Module1
 
     /// <summary>
     /// Copy-constructs a shader in place at _Pdest. A null destination is accepted and does
-    /// nothing. The flag b is set after the copy, so a throwing copy reaches the matching placement
-    /// delete, which does nothing.
+    /// nothing. The flag constructed is set after the copy, so a throwing copy reaches the matching
+    /// placement delete, which does nothing.
     /// </summary>
     internal unsafe static void Construct(std.NamedShaderAllocator* _Alval, RWNamedShader* _Pdest, RWNamedShader* _Src)
     {
         RWNamedShader* ptr = _Pdest;
-        bool b = false;
+        bool constructed = false;
         try
         {
             if (_Pdest == null)
             {
-                b = true;
+                constructed = true;
             }
             else
             {
                 ConstructRWNamedShader(_Pdest, _Src);
-                b = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!b)
+            if (!constructed)
             {
                 delete(ptr, _Pdest);
             }
@@ -1345,7 +1345,7 @@ internal partial class Module1
     internal unsafe static void* Create(RWSceneExportAnimationDesc* a, int loading)
     {
         RWSceneExportAnimation* ptr = (RWSceneExportAnimation*)AllocateObject(24uL);
-        bool b = false;
+        bool constructed = false;
         RWSceneExportAnimation* result;
         try
         {
@@ -1357,11 +1357,11 @@ internal partial class Module1
             {
                 result = null;
             }
-            b = true;
+            constructed = true;
         }
         finally
         {
-            if (!b)
+            if (!constructed)
             {
                 ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&DeleteObject), ptr);
             }
@@ -2090,7 +2090,7 @@ internal partial class Module1
     internal unsafe static void* Create(RWMaterialClassDesc* a, int loading)
     {
         RWMaterial* ptr = (RWMaterial*)AllocateObject(328uL);
-        bool b = false;
+        bool constructed = false;
         RWMaterial* result;
         try
         {
@@ -2102,11 +2102,11 @@ internal partial class Module1
             {
                 result = null;
             }
-            b = true;
+            constructed = true;
         }
         finally
         {
-            if (!b)
+            if (!constructed)
             {
                 ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&DeleteObject), ptr);
             }
@@ -2365,7 +2365,7 @@ internal partial class Module1
     internal unsafe static void* Create(RWSceneExportGeometryDesc* a, int loading)
     {
         RWSceneExportGeometry* ptr = (RWSceneExportGeometry*)AllocateObject(8uL);
-        bool b = false;
+        bool constructed = false;
         RWSceneExportGeometry* result;
         try
         {
@@ -2377,11 +2377,11 @@ internal partial class Module1
             {
                 result = null;
             }
-            b = true;
+            constructed = true;
         }
         finally
         {
-            if (!b)
+            if (!constructed)
             {
                 ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&DeleteObject), ptr);
             }
@@ -2560,9 +2560,9 @@ internal partial class Module1
     {
         if (Initialized != 0 && Interlocked.Exchange(ref Uninitialized, 1) == 0)
         {
-            bool num = Interlocked.Decrement(ref InitializedDomainCount) == 0;
+            bool lastDomain = Interlocked.Decrement(ref InitializedDomainCount) == 0;
             UninitializeAppDomain();
-            if (num)
+            if (lastDomain)
             {
                 UninitializeAfterLastDomain();
             }
@@ -2580,9 +2580,9 @@ internal partial class Module1
     {
         try
         {
-            bool num = Interlocked.Decrement(ref InitializedDomainCount) == 0;
+            bool lastDomain = Interlocked.Decrement(ref InitializedDomainCount) == 0;
             UninitializeAppDomain();
-            if (num)
+            if (lastDomain)
             {
                 UninitializeAfterLastDomain();
             }
