@@ -40,7 +40,7 @@ internal static class Program
         Texmap first = new Texmap();
         Texmap second = new Texmap();
         material.SetSubTexmap(1, first);
-        material.GetParamBlock(0).SetValue(17, 0, second, 4);
+        material.GetParamBlock(0).SetValue(RWMaxPlugin.MapsParamId, 0, second, 4);
         for (int r = 0; r < material.NumRefs(); r++)
         {
             ReferenceTarget target = material.GetReference(r);

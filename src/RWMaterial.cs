@@ -96,19 +96,18 @@ public partial class RWMaterial : Mtl, IReshading
 
     public override object GetInterface(uint id)
     {
-        // The same object is returned for two interface ids, and ISubMap is served by this
-        // instance.
+        // All three interface ids are served by this instance.
         if (id == 0xABE00002u)
         {
             return this;
         }
         if (id == 0xABE00001u)
         {
-            return (IReshading)this;
+            return this;
         }
         if (id == 0x1150u)
         {
-            return (ISubMap)this;
+            return this;
         }
         return base.GetInterface(id);
     }
@@ -211,7 +210,7 @@ public partial class RWMaterial : Mtl, IReshading
         ReplaceReference(i + 9, m, true);
         if (i >= 0 && i <= 7)
         {
-            PluginEntry.ThePlugin.MaterialParamBlockDesc.InvalidateUI(17, -1);
+            PluginEntry.ThePlugin.MaterialParamBlockDesc.InvalidateUI(RWMaxPlugin.MapsParamId, -1);
             PluginEntry.ThePlugin.MaterialDlgProc.UpdateMap(i, 0, -1);
         }
     }

@@ -8,7 +8,7 @@ using RWMaxPluginNET;
 public partial class RWMaxPlugin : IDisposable
 {
     // Parameter 17 of the material's block is the table of its 8 maps.
-    private const short MapsParamId = 17;
+    internal const short MapsParamId = 17;
 
     public readonly RWMaterialClassDesc MaterialClassDesc = new RWMaterialClassDesc();
     public readonly RWMaxPluginGUPClassDesc GupClassDesc = new RWMaxPluginGUPClassDesc();

@@ -73,7 +73,7 @@ public class MaterialTests : PluginTest
     {
         RWMaterial material = CreateMaterial();
         Texmap map = new Texmap();
-        material.GetParamBlock(0).SetValue(17, 0, map, 7);
+        material.GetParamBlock(0).SetValue(RWMaxPlugin.MapsParamId, 0, map, 7);
         Assert.Same(map, material.GetReference(16));
         Assert.Same(map, material.GetSubTexmap(7));
     }

@@ -1,6 +1,6 @@
 // Stand-in for the 3D modelling host's SDK (the host is not on these machines): the base classes and
 // values the plug-in derives from or calls, with only the members it uses. The host's own work that the
-// plug-in's jobs rest on (references, param blocks and their accessors) is done here for real and small.
+// plug-in relies on (references, param blocks and their accessors) is done here for real and small.
 using System;
 using System.Collections.Generic;
 
